@@ -112,8 +112,8 @@ public class AiueoScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Runs auto play. The pause flag is checked before each wait, so after STOP is pressed during
-    /// a wait one more card is still shown before the loop ends.
+    /// Runs auto play until the last card, or until STOP stops it by name, so no card comes after
+    /// STOP.
     /// </summary>
     IEnumerator GetLloop()
     {
@@ -216,12 +216,13 @@ public class AiueoScript : MonoBehaviour
             {
                 pauseFlg = false;
                 AutoButton.GetComponentInChildren<UnityEngine.UI.Text>().text = "STOP";
-                // Starting by name lets the loop end itself through the pause flag.
+                // Starting by name lets STOP end the loop with StopCoroutine by the same name.
                 StartCoroutine("GetLloop");
             }
             else
             {
                 pauseFlg = true;
+                StopCoroutine("GetLloop");
                 AutoButton.GetComponentInChildren<UnityEngine.UI.Text>().text = "AUTO";
             }
         }

@@ -113,6 +113,11 @@ namespace UnityEngine
             Resume(routine);
         }
 
+        public void StopCoroutine(string methodName)
+        {
+            routines.RemoveAll(routine => routine.owner == this && routine.name == methodName);
+        }
+
         private static void Resume(Routine routine)
         {
             if (routine.steps.MoveNext())

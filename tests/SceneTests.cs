@@ -169,6 +169,27 @@ public class SceneTests
     }
 
     [Fact]
+    public void StopEndsAutoAndRestartingRunsOneLoop()
+    {
+        AiueoScript script = Host.BuildScene();
+        script.toggleKa.isOn = true;
+
+        script.PushAutoButton();
+        Time.Pass(2.5);
+        script.PushAutoButton();
+        Time.Pass(3);
+        Assert.Equal("8 left", Counter(script));
+        Assert.Equal(2, Played(script).Length);
+
+        script.PushAutoButton();
+        Time.Pass(1.5);
+        script.PushAutoButton();
+        script.PushAutoButton();
+        Time.Pass(2.2);
+        Assert.Equal("5 left", Counter(script));
+    }
+
+    [Fact]
     public void AutoWithNothingSelectedShowsARedPrompt()
     {
         AiueoScript script = Host.BuildScene();
