@@ -1178,13 +1178,13 @@ public class AiueoScript : MonoBehaviour
         MessageBoard();
     }
     /// <summary>
-    /// Redraws the status text in blue, and the counter shows the full selection again. Any red
+    /// Redraws the status text in blue, and the counter shows the cards still to come. Any red
     /// prompt is replaced.
     /// </summary>
     void MessageBoard()
     {
         Text text = Counter.GetComponent<Text>();
-        text.text = System.Convert.ToString(numE) + " left";
+        text.text = System.Convert.ToString(numE - num) + " left";
 
         if (normalFlg == false)
         {

@@ -220,6 +220,24 @@ public class SceneTests
     }
 
     [Fact]
+    public void CounterKeepsThePositionWhenSpeedOrSoundChanges()
+    {
+        AiueoScript script = Host.BuildScene();
+        script.toggleKa.isOn = true;
+        for (int i = 0; i < 3; i++)
+        {
+            script.PushStepButton();
+        }
+
+        GameObject.Find("Slider").GetComponent<Slider>().value = 0.5f;
+        Assert.Equal("7 left", Counter(script));
+        script.PushSound();
+        Assert.Equal("7 left", Counter(script));
+        script.PushStepButton();
+        Assert.Equal("6 left", Counter(script));
+    }
+
+    [Fact]
     public void RandomShufflesTheSelectionAndOffGivesTheOrderBack()
     {
         AiueoScript script = Host.BuildScene();
