@@ -197,11 +197,15 @@ public class AiueoScript : MonoBehaviour
     }
 
     /// <summary>
-    /// Steps one card by hand, with the same wrap and counter handling as auto play.
+    /// Steps one card by hand, with the same wrap and counter handling as auto play. With nothing
+    /// selected it shows no card.
     /// </summary>
     public void PushStepButton()
     {
-        OnTimer();
+        if (numE > 0)
+        {
+            OnTimer();
+        }
     }
 
     /// <summary>
